@@ -12,10 +12,9 @@ namespace Chime.Settings
             if (element == null)
                 throw new ArgumentNullException("element");
 
-            // Only a <connection> element is accepted, although the error message names it as
-            // <adconnection>.
+            // Only a <connection> element is accepted.
             if (element.Name != "connection")
-                throw new ArgumentException(string.Format("XML element is not <{0}>: {1}", "adconnection", element.Name), "element");
+                throw new ArgumentException(string.Format("XML element is not <{0}>: {1}", "connection", element.Name), "element");
 
             // Missing attributes give null properties rather than failing, so a partial element
             // still loads.

@@ -309,9 +309,9 @@ namespace Chime.Settings
             {
                 get
                 {
-                    // Splits on semicolons, drops empty entries and trims spaces, e.g. "a@x;
+                    // Splits on semicolons, trims spaces and drops empty entries, e.g. "a@x;
                     // ;b@y;" gives ["a@x", "b@y"].
-                    return (Settings["SmtpAdditionalRecipients"] ?? string.Empty).Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()).ToList();
+                    return (Settings["SmtpAdditionalRecipients"] ?? string.Empty).Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()).Where(s => s.Length > 0).ToList();
                 }
                 set
                 {

@@ -1,0 +1,8 @@
+namespace Chime.Enums
+{
+    public enum DirectoryServiceKind
+    {
+        Legacy = 0,
+        O365
+    }
+}

@@ -1,0 +1,9 @@
+namespace Chime.Settings
+{
+    public interface IDomainResolver
+    {
+        string GetDomainName();
+
+        string GetHostname();
+    }
+}
