@@ -29,6 +29,8 @@ namespace Chime.Settings
 
         private static IFileWatcher _watcher;
 
+        private static string _fileText;
+
         #endregion
 
         #region Constructors
@@ -66,6 +68,7 @@ namespace Chime.Settings
         {
             _watcher?.Dispose();
             ConfigFileName = filename;
+            _fileText = null;
             Reload();
             _watcher = new FileWatcher(FileWrapper.GetDirectoryName(filename), FileWrapper.GetFileName(filename));
             _watcher.Changed += OnChanged;
@@ -95,23 +98,29 @@ namespace Chime.Settings
                 }
                 GetOrAddElement(doc.Root, "adConnections").ReplaceNodes(Connections.Values.Select(c => c.ToXElement()));
                 FileWrapper.SaveFile(filename, doc);
+                if (filename == ConfigFileName)
+                    _fileText = doc.ToString();
             }
         }
 
         /// <summary>
         /// Removes only what the file no longer holds before it sets the rest, so a reader never
-        /// finds a value missing that the file keeps.
+        /// finds a value missing that the file keeps. A file that holds just what was last saved
+        /// or read here is passed over, so a reload that a save causes undoes no later value.
         /// </summary>
         private static void Reload()
         {
-            var doc = LoadDocument();
-            var settings = new StringDictionary();
-            foreach (var add in doc.Root.Elements("appSettings").Elements("add"))
-                settings[(string)add.Attribute("key")] = (string)add.Attribute("value");
-            var connections = doc.Root.Elements("adConnections").Elements("connection").Select(e => new ADConnection(e)).ToList();
-
             lock (SyncRoot)
             {
+                var doc = LoadDocument();
+                if (doc.ToString() == _fileText)
+                    return;
+                _fileText = doc.ToString();
+                var settings = new StringDictionary();
+                foreach (var add in doc.Root.Elements("appSettings").Elements("add"))
+                    settings[(string)add.Attribute("key")] = (string)add.Attribute("value");
+                var connections = doc.Root.Elements("adConnections").Elements("connection").Select(e => new ADConnection(e)).ToList();
+
                 foreach (var key in AppSettings.Keys.Cast<string>().Where(k => !settings.ContainsKey(k)).ToList())
                     AppSettings.Remove(key);
                 foreach (DictionaryEntry entry in settings)

@@ -110,11 +110,16 @@ namespace Chime.Tests
         {
             var file = Load("<add key=\"LongPollInterval\" value=\"20\"/>", "<connection name=\"eu\" path=\"LDAP://eu\" user=\"u\" pw=\"" + Secret + "\"/>");
 
-            ChimeSettings.UI.LongPollInterval = 45;
             ChimeSettings.WebServer.CustomDNS = "chime.example.org";
+            for (var interval = 26; interval <= 45; interval++)
+            {
+                ChimeSettings.UI.LongPollInterval = interval;
+                ChimeSettings.Save();
+            }
+            Thread.Sleep(1000);
+            Assert.Equal(45, ChimeSettings.UI.LongPollInterval);
             var other = Path.Combine(Path.GetDirectoryName(file), "other.config");
             ChimeSettings.Save(other);
-            ChimeSettings.Save();
 
             var saved = File.ReadAllText(file);
             Assert.Contains("<!-- kept -->", saved);
