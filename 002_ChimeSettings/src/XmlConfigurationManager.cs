@@ -113,9 +113,10 @@ namespace Chime.Settings
             lock (SyncRoot)
             {
                 var doc = LoadDocument();
-                if (doc.ToString() == _fileText)
+                var text = doc.ToString();
+                if (text == _fileText)
                     return;
-                _fileText = doc.ToString();
+                _fileText = text;
                 var settings = new StringDictionary();
                 foreach (var add in doc.Root.Elements("appSettings").Elements("add"))
                     settings[(string)add.Attribute("key")] = (string)add.Attribute("value");
