@@ -140,6 +140,8 @@ namespace Chime.Entities
 		partial void OnAlertFooterChanged();
 		partial void OnIsSampleChanging(System.Nullable<bool> value);
 		partial void OnIsSampleChanged();
+		partial void OnRoutingTagMenuGreetingChanging(string value);
+		partial void OnRoutingTagMenuGreetingChanged();
 		partial void OnRoutingTagMenuOption0Changing(string value);
 		partial void OnRoutingTagMenuOption0Changed();
 		partial void OnRoutingTagMenuInvalidResponseChanging(string value);
@@ -654,11 +656,11 @@ namespace Chime.Entities
             {
                 if ((this._RoutingTagMenuGreeting != value))
                 {
-                    this.OnSearchingForExpertChanging(value);
+                    this.OnRoutingTagMenuGreetingChanging(value);
                     this.SendPropertyChanging();
                     this._RoutingTagMenuGreeting = value;
                     this.SendPropertyChanged("RoutingTagMenuGreeting");
-                    this.OnSearchingForExpertChanged();
+                    this.OnRoutingTagMenuGreetingChanged();
                 }
             }
         }
