@@ -51,15 +51,16 @@ namespace Chime.Settings
 
         /// <summary>
         /// Writes the password back encrypted, mirroring the XElement constructor so a load and
-        /// save round-trips.
+        /// save round-trips. A null property leaves its attribute out, as a missing attribute
+        /// loads as null.
         /// </summary>
         public XElement ToXElement()
         {
             return new XElement("connection",
-                new XAttribute("path", this.Path),
-                new XAttribute("user", this.Username),
-                new XAttribute("pw", new SimplerAES().Encrypt(this.Password)),
-                new XAttribute("name", this.Name)
+                this.Path == null ? null : new XAttribute("path", this.Path),
+                this.Username == null ? null : new XAttribute("user", this.Username),
+                this.Password == null ? null : new XAttribute("pw", new SimplerAES().Encrypt(this.Password)),
+                this.Name == null ? null : new XAttribute("name", this.Name)
             );
         }
 

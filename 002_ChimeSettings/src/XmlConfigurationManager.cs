@@ -106,7 +106,8 @@ namespace Chime.Settings
         /// <summary>
         /// Removes only what the file no longer holds before it sets the rest, so a reader never
         /// finds a value missing that the file keeps. A file that holds just what was last saved
-        /// or read here is passed over, so a reload that a save causes undoes no later value.
+        /// or read here is passed over, so a reload that a save causes undoes no later value. A
+        /// connection with no name is kept under the empty name.
         /// </summary>
         private static void Reload()
         {
@@ -127,10 +128,10 @@ namespace Chime.Settings
                 foreach (DictionaryEntry entry in settings)
                     AppSettings[(string)entry.Key] = (string)entry.Value;
 
-                foreach (var name in Connections.Keys.Except(connections.Select(c => c.Name)).ToList())
+                foreach (var name in Connections.Keys.Except(connections.Select(c => c.Name ?? string.Empty)).ToList())
                     Connections.TryRemove(name, out _);
                 foreach (var connection in connections)
-                    Connections[connection.Name] = connection;
+                    Connections[connection.Name ?? string.Empty] = connection;
             }
         }
 

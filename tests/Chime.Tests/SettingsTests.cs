@@ -188,7 +188,7 @@ namespace Chime.Tests
         [Fact]
         public void AdditionalConnectionsAreReadSavedAndMasked()
         {
-            var file = Load("", "<connection name=\"eu\" path=\"LDAP://eu\" user=\"u\" pw=\"" + Secret + "\"/>");
+            var file = Load("", "<connection name=\"eu\" path=\"LDAP://eu\" user=\"u\" pw=\"" + Secret + "\"/><connection path=\"LDAP://asia\"/>");
             var connection = ChimeSettings.Directory.OnPremise.AdditionalADConnections["eu"];
 
             Assert.Equal("LDAP://eu", connection.Path);
@@ -199,10 +199,11 @@ namespace Chime.Tests
             ChimeSettings.Directory.OnPremise.AdditionalADConnections["us"] = new ADConnection("LDAP://us", "v", "pa55", "us");
             ChimeSettings.Save();
             var saved = XDocument.Load(file).Root.Element("adConnections").Elements("connection").ToList();
-            Assert.Equal(2, saved.Count);
+            Assert.Equal(3, saved.Count);
             var us = saved.Single(e => (string)e.Attribute("name") == "us");
             Assert.DoesNotContain("pa55", us.ToString());
             Assert.Equal("pa55", new ADConnection(us).Password);
+            Assert.Equal("<connection path=\"LDAP://asia\" />", saved.Single(e => e.Attribute("name") == null).ToString());
 
             var error = Assert.Throws<ArgumentException>(() => new ADConnection(new XElement("adconnection")));
             Assert.Contains("<connection>", error.Message);
