@@ -189,7 +189,7 @@ namespace Chime.Settings
                     // Unparseable values fall back to 30 days, but a stored value below the
                     // minimum is returned as it is; only the setter enforces the minimum of 1.
                     if (!int.TryParse(Settings["keepLogsForDays"], out num))
-                        return 30;
+                        return Defaults.KeepLogsForDaysDefault;
                     return num;
                 }
                 set
@@ -636,7 +636,7 @@ namespace Chime.Settings
                     if (int.TryParse(Settings["DebugSlowEscalation"], out num))
                     {
                         // Values below -1 are raised to -1, the default.
-                        return Math.Max(-1, num);
+                        return Math.Max(Defaults.DebugSlowEscalationDefault, num);
                     }
                     return Defaults.DebugSlowEscalationDefault;
                 }
@@ -649,7 +649,7 @@ namespace Chime.Settings
                     if (!int.TryParse(Settings["forceUcwaErrorsAfterXRequests"], out num))
                         return Defaults.ForceUcwaErrorsAfterXRequestsDefault;
 
-                    return Math.Max(num, 0);
+                    return Math.Max(num, Defaults.ForceUcwaErrorsAfterXRequestsDefault);
                 }
             }
 
