@@ -600,8 +600,7 @@ namespace Chime.Settings
                     forwardedSsl = true;
                 }
                 // Throws if both base URLs are null.
-                var splitlocal = localUrl.Split('/');
-                return (forwardedSsl ? "https://" + GetFQDN() + "/" : "http://localhost/") + splitlocal.Last();
+                return (forwardedSsl ? "https://" + GetFQDN() + "/" : "http://localhost/") + localUrl.Split('/').Last();
             }
         }
 
@@ -692,12 +691,7 @@ namespace Chime.Settings
                 // stored string.
                 if (sqlConnectionString.IntegratedSecurity == false)
                 {
-
-                    string sqlConnectionPassword = sqlConnectionString.Password.Replace("\"", string.Empty);
-
-                    string clearTextConnectionPassword = SimplerAES.TryDecrypt(sqlConnectionPassword);
-
-                    sqlConnectionString.Password = clearTextConnectionPassword;
+                    sqlConnectionString.Password = SimplerAES.TryDecrypt(sqlConnectionString.Password.Replace("\"", string.Empty));
                 }
                 return sqlConnectionString;
             }
